@@ -250,6 +250,7 @@ namespace TheLogicSimulator
 			this.button4.TabIndex = 17;
 			this.button4.Text = "Clear Functions";
 			this.button4.UseVisualStyleBackColor = true;
+			this.button4.Click += new System.EventHandler(this.button4_Click);
 			// 
 			// label8
 			// 

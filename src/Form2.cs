@@ -46,32 +46,37 @@ namespace TheLogicSimulator
 
 
 			//Make it a gata objected and check the equality
-			GateGenerator.GatesByFunction(InputFunction.Text, (TopFuncVarValue - 65) + 1);
+			int Function = GateGenerator.GatesByFunction(InputFunction.Text, (TopFuncVarValue - 65) + 1);
 
 			//Check to see if the function is zero
-			if (GateGenerator.MinimalFunction(GateGenerator.GetNumberOfGates() - 1) == "") //if function is 0
+			if (GateGenerator.MinimalFunction(Function) == "") //if function is 0
 			{
 				//Check to see if the function is 1
-				if (GateGenerator.CanonicalFunction(GateGenerator.GetNumberOfGates() - 1) == "")
+				if (GateGenerator.CanonicalFunction(Function) == "")
 					MinimizedFunction.Text = CanonicalFunction.Text = "0";
 				else
 				{
 					// An empty minimal form alongside a non-empty canonical form means every row
 					// is true, so the minimal form is shown as the constant 1.
 					MinimizedFunction.Text = "1";
-					CanonicalFunction.Text = GateGenerator.CanonicalFunction(GateGenerator.GetNumberOfGates() - 1);
+					CanonicalFunction.Text = GateGenerator.CanonicalFunction(Function);
 				}
 			}
 			else
 			{
-				MinimizedFunction.Text = GateGenerator.MinimalFunction(GateGenerator.GetNumberOfGates() - 1);
-				CanonicalFunction.Text = GateGenerator.CanonicalFunction(GateGenerator.GetNumberOfGates() - 1);
+				MinimizedFunction.Text = GateGenerator.MinimalFunction(Function);
+				CanonicalFunction.Text = GateGenerator.CanonicalFunction(Function);
 			}
 		}
 
 		private void button1_Click(object sender, EventArgs e)
 		{
 			MinimizedFunction.Text = CanonicalFunction.Text = InputFunction.Text = "";
+		}
+
+		private void button4_Click(object sender, EventArgs e)
+		{
+			MinimizedFunction2.Text = CanonicalFunction2.Text = "";
 		}
 
 		private void button2_Click(object sender, EventArgs e)
@@ -86,6 +91,7 @@ namespace TheLogicSimulator
 			PossibleCombinations = (int)Math.Pow(2, NumberOfVariables = Convert.ToInt32(VarNumber.Text));
 
 			//Print Table
+			TTable.Controls.Clear();
 			Point point = new Point();
 			Label[,] TableValues = new Label[PossibleCombinations, NumberOfVariables];
 			Label[] TableVariables = new Label[NumberOfVariables + 1];
@@ -194,22 +200,22 @@ namespace TheLogicSimulator
 			LogicGates LogicFunction = new LogicGates();
 			// With no ticked rows the function string is empty and TopValueNumber stays 0, so the
 			// count passed here is -64.
-			LogicFunction.GatesByFunction(FuncCreator, TopValueNumber - 65 + 1);
-			if (LogicFunction.MinimalFunction(LogicFunction.GetNumberOfGates() - 1) == "") //if function is 0
+			int Function = LogicFunction.GatesByFunction(FuncCreator, TopValueNumber - 65 + 1);
+			if (LogicFunction.MinimalFunction(Function) == "") //if function is 0
 			{
 				//Check to see if the function is 1
-				if (LogicFunction.CanonicalFunction(LogicFunction.GetNumberOfGates() - 1) == "")
+				if (LogicFunction.CanonicalFunction(Function) == "")
 					MinimizedFunction2.Text = CanonicalFunction2.Text = "0";
 				else
 				{
 					MinimizedFunction2.Text = "1";
-					CanonicalFunction2.Text = LogicFunction.CanonicalFunction(LogicFunction.GetNumberOfGates() - 1);
+					CanonicalFunction2.Text = LogicFunction.CanonicalFunction(Function);
 				}
 			}
 			else
 			{
-				MinimizedFunction2.Text = LogicFunction.MinimalFunction(LogicFunction.GetNumberOfGates() - 1);
-				CanonicalFunction2.Text = LogicFunction.CanonicalFunction(LogicFunction.GetNumberOfGates() - 1);
+				MinimizedFunction2.Text = LogicFunction.MinimalFunction(Function);
+				CanonicalFunction2.Text = LogicFunction.CanonicalFunction(Function);
 			}
 		}
 	}

@@ -432,10 +432,8 @@ namespace TheLogicSimulator
                                 break;
                             if (AndGate == -1)
                             {
-                                // A letter followed by a prime is negated. A letter at the very
-                                // end of F takes this branch and is treated as negated, and 2 is
-                                // still added.
-                                if (j != F.Length - 1 && F[j + 1] != '\'')
+                                // A letter followed by a prime is negated.
+                                if (j == F.Length - 1 || F[j + 1] != '\'')
                                 {
                                     AndGate = F[j] - 65 + F1;
                                     j++;
@@ -490,6 +488,13 @@ namespace TheLogicSimulator
                         OrGate = AndGate;
                     }
                 }
+            }
+            // A function of one plain letter makes no gate, so a one-input OR passes the switch on
+            // as the last gate.
+            if (OrGate != -1 && OrGate != I)
+            {
+                I = CreateNewGate(2);
+                SetInput(I, OrGate);
             }
 
             return I;

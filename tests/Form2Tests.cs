@@ -56,5 +56,52 @@ namespace TheLogicSimulator.Tests
 			Assert.Equal("A'B+AB'", Text("MinimizedFunction2"));
 			Assert.Equal("A'B+AB'", Text("CanonicalFunction2"));
 		}
-	}
+
+		[Fact]
+		public void ALetterAtTheEndIsReadAsItself()
+		{
+			ByFunction("A+B");
+			Assert.Equal("B+A", Text("MinimizedFunction"));
+			Assert.Equal("A'B+AB'+AB", Text("CanonicalFunction"));
+			ByFunction("AB+C");
+			Assert.Equal("C+AB", Text("MinimizedFunction"));
+			Assert.Equal("A'B'C+A'BC+AB'C+ABC'+ABC", Text("CanonicalFunction"));
+		}
+
+		[Fact]
+		public void APlainLetterGivesItself()
+		{
+			ByFunction("A");
+			Assert.Equal("A", Text("MinimizedFunction"));
+			Assert.Equal("A", Text("CanonicalFunction"));
+		}
+
+		[Fact]
+		public void AnEmptyFunctionIsZero()
+		{
+			ByFunction("");
+			Assert.Equal("0", Text("MinimizedFunction"));
+			Assert.Equal("0", Text("CanonicalFunction"));
+			Table(2);
+			Assert.Equal("0", Text("MinimizedFunction2"));
+			Assert.Equal("0", Text("CanonicalFunction2"));
+		}
+
+		[Fact]
+		public void GenerateTableAgainReplacesTheOldTable()
+		{
+			Table(3);
+			Table(2, 1, 2);
+			Assert.Equal("A'B+AB'", Text("MinimizedFunction2"));
+		}
+
+		[Fact]
+		public void ClearFunctionsEmptiesTheTruthTableResults()
+		{
+			Table(2, 1, 2);
+			Ui.Click(Form, "button4");
+			Assert.Equal("", Text("MinimizedFunction2"));
+			Assert.Equal("", Text("CanonicalFunction2"));
+		}
+}
 }
