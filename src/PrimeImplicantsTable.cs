@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace TheLogicSimulator
 {
@@ -71,6 +72,7 @@ namespace TheLogicSimulator
                 change = false;
                 pL11 = pL1.Next;
                 LastpL = pL2;
+                pL2.Next = null;
                 while (pL11 != null)
                 {
                     pL = pL11.Next;
@@ -90,12 +92,18 @@ namespace TheLogicSimulator
                             change = true;
                             pL11.Marked = true;
                             pL.Marked = true;
-                            // L2 refers to pL11's own PI array, so writing -1 also changes pL11.PI
-                            // for any comparison with later terms in this pass.
-                            L2 = pL11.PI;
+                            // The merged term is a copy of pL11.PI, and it is written once however
+                            // many pairs make it.
+                            L2 = (int[])pL11.PI.Clone();
                             L2[indexOfi] = -1;
-                            LastpL.Next = new PrimeImplicantsList(L2);
-                            LastpL = LastpL.Next;
+                            PrimeImplicantsList Same = pL2.Next;
+                            while (Same != null && !Same.PI.SequenceEqual(L2))
+                                Same = Same.Next;
+                            if (Same == null)
+                            {
+                                LastpL.Next = new PrimeImplicantsList(L2);
+                                LastpL = LastpL.Next;
+                            }
                         }
                         pL = pL.Next;
                     }
@@ -275,84 +283,63 @@ namespace TheLogicSimulator
         } // return the minimal function tha would be equal to our logic circuit
 
         /// <summary>
-        /// Tries every implicant covering the first remaining row, removing the rows it covers and
-        /// its column, and recurses on the smaller table. The literal count of chosen implicants
-        /// builds up in Prime.Counter.
+        /// Tries every implicant covering the first remaining row, removing the rows it covers, and
+        /// recurses on the smaller table, keeping the branch with the fewest literals. Columns are
+        /// not removed, so column i stays the i-th implicant of List. The result lists the chosen
+        /// implicants in L and their literals in Counter.
         /// </summary>
         private PI LibalRecursion(PI Prime,int row,bool[,] T,int TRows,int TColumns)//this function calculates all the options and return the pointer to minimal function
         {   
-            // A null table means no rows or columns are left, which is the base case.
+            // A null table means no rows are left, which is the base case.
             if(T==null) 
                 return Prime;
-            int maxCounter = 0,maxIndex=0,counter=0;
-            PI tmpPI;
-            tmpPI.L = null;tmpPI.Counter = 0;
+            int counter=0;
+            PI tmpPI, bestPI;
+            bestPI.L = null;bestPI.Counter = int.MaxValue;
             int m = LG.NumOfWiresForOutput(G);
-            PrimeImplicantsList L = null;
-            Prime.L.Next = new PrimeImplicantsList();
-            Prime.L = Prime.L.Next;
-            for (int i = 0; i < TColumns; i++)
+            PrimeImplicantsList L = List.Next;
+            for (int i = 0; i < TColumns; i++, L = L.Next)
             {
-                L = List.Next;
                 if (T[0, i] == true)
                 {   
-                    for (int n = 0; n < i; n++)
-                        L = L.Next;
                     counter = 0;
                     for (int k = 0; k < m; k++)
                         if (L.PI[k] != -1) counter++;
-                    Prime.L = L;
                     bool[,] TSMALL = T;
                     int TRowsSmall=TRows;
-                    for (int j = 0; j < TRows; j++)
-                        if (TSMALL != null && TSMALL[j, i])
+                    for (int j = 0; j < TRowsSmall; j++)
+                        if (TSMALL[j, i])
                         {
                             TSMALL = RemoveRow(j, TSMALL);
                             TRowsSmall--;
                             j--;
                         }
-                    TSMALL = RemoveColumn(i, TSMALL);
-                    // Counter is raised before the recursive call and lowered after it, so sibling
-                    // branches start from the same count.
-                    Prime.Counter = Prime.Counter + counter; 
-                    tmpPI = LibalRecursion(Prime, row + 1, TSMALL,TRowsSmall, TColumns - 1);
-                    Prime.Counter = Prime.Counter - counter;
-                    if(tmpPI.Counter>maxCounter)
+                    tmpPI = LibalRecursion(new PI(), row + 1, TSMALL,TRowsSmall, TColumns);
+                    if(tmpPI.Counter + counter < bestPI.Counter)
                     {
-                        maxCounter = tmpPI.Counter;
-                        maxIndex = i;
+                        bestPI.L = new PrimeImplicantsList(L.PI);
+                        bestPI.L.Next = tmpPI.L;
+                        bestPI.Counter = tmpPI.Counter + counter;
                     }
-                    
                 }
             }
-
-            for (int i = 0; i < maxIndex; i++)
-                L = L.Next;
-            for (int j = 0; j < TRows; j++)
-                if (T[maxIndex, j])
-                {
-                    T = RemoveRow(j, T);
-                    TRows--;
-                    j--;
-                }
-            T = RemoveColumn(maxIndex,T);
-            return LibalRecursion(tmpPI, row + 1, T,TRows, TColumns - 1);
+            return bestPI;
         }
         /// <summary>
-        /// Sizes come from the PITrows/PITcolumns fields, not from T, so callers must keep those
-        /// fields in step with the array they pass. Removing the last row returns null.
+        /// Sizes come from T itself. Removing the last row returns null.
         /// </summary>
         private bool[,] RemoveRow(int num, bool[,] T)
         {
-            if (PITrows - 1 == 0) return null;
-            bool[,] TeftRignt = new bool[PITrows - 1, PITcolumns];
+            int rows = T.GetLength(0), columns = T.GetLength(1);
+            if (rows - 1 == 0) return null;
+            bool[,] TeftRignt = new bool[rows - 1, columns];
             int k = 0;
-            for (int i = 0; i < PITrows; i++)
+            for (int i = 0; i < rows; i++)
             {
                 if (i != num)
                 {
 
-                    for (int j = 0; j < PITcolumns; j++)
+                    for (int j = 0; j < columns; j++)
                         TeftRignt[k, j] = T[i, j];
                     k++;
                 }
@@ -363,13 +350,14 @@ namespace TheLogicSimulator
         {
             // Removing the last column, or passing a null table, gives null, which callers treat
             // as an empty table.
-            if (PITcolumns - 1 == 0 || T == null) return null;
-            bool[,] TeftRignt = new bool[PITrows, PITcolumns - 1];
+            if (T == null || T.GetLength(1) - 1 == 0) return null;
+            int rows = T.GetLength(0), columns = T.GetLength(1);
+            bool[,] TeftRignt = new bool[rows, columns - 1];
             int k = 0;
-            for (int i = 0; i < PITrows; i++)
+            for (int i = 0; i < rows; i++)
             {
                 k = 0;
-                for (int j = 0; j < PITcolumns; j++)
+                for (int j = 0; j < columns; j++)
                 {
                     if (j != num)
                     {
