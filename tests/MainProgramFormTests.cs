@@ -101,11 +101,12 @@ namespace TheLogicSimulator.Tests
 			Tool("Delete");
 			Ui.Mouse(Gates[0], "MouseDown", 30, 30);
 			Assert.DoesNotContain(Gates[0], Canvas.Controls.Cast<Control>());
-			// The AND gate keeps only B, which is now the one switch, so its function reads A.
-			Assert.Equal("O1: F = A    Canonical: F = A", Calculate());
 			string File = Path.GetTempFileName();
 			Form.SaveCircuit(File);
 			Assert.Equal(new[] { "Gate 1 1 20 120", "Gate 2 3 150 70", "Gate 3 8 300 70", "Path 1 2", "Path 2 3" }, System.IO.File.ReadAllLines(File));
+			// A new input takes the freed slot but no input of the AND gate, which keeps only B.
+			Place("Input", 20, 20);
+			Assert.Equal("O1: F = A    Canonical: F = A", Calculate());
 		}
 
 		[Fact]
