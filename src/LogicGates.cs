@@ -268,17 +268,16 @@ namespace TheLogicSimulator
             if (GateInfo[G] == 8) //Output Gate
             {
                 n = 0;
-                // Scans for the first input with no bound, so an output or NOT gate with no input
-                // runs past the matrix and throws.
-                while (Gate[G, n] == false)
+                // Takes the first input; an output or NOT gate with no input gives false.
+                while (n < numOfGates && Gate[G, n] == false)
                     n++;
-                return CalculateOutputInternal(n, WValue, W);
+                return n < numOfGates && CalculateOutputInternal(n, WValue, W);
             }
             else if (GateInfo[G] == 4) //NOT Gate
             {
-                while (Gate[G, n] == false)
+                while (n < numOfGates && Gate[G, n] == false)
                     n++;
-                return (!CalculateOutputInternal(n, WValue, W));
+                return n < numOfGates && (!CalculateOutputInternal(n, WValue, W));
             }
 
             else if (GateInfo[G] == 1) //Wire
@@ -294,13 +293,14 @@ namespace TheLogicSimulator
                 int i1 = -1, i2 = -1;
                 n = 0;
                 // Takes the first two inputs in index order; a gate with a single input uses it
-                // for both operands.
+                // for both operands, and a gate with none gives false.
                 while ((n < numOfGates) && ((i1 == -1) || (i2 == -1)))
                 {
                     if ((Gate[G, n]) && (i1 == -1)) { i1 = n; }
                     else if (Gate[G, n]) { i2 = n; }
                     n++;
                 }
+                if (i1 == -1) return false;
                 if (i2 == -1) { i2 = i1; }
 
                 switch (GateInfo[G])

@@ -80,6 +80,17 @@ namespace TheLogicSimulator.Tests
 		}
 
 		[Fact]
+		public void GatesWithNoInputCalculateAsZero()
+		{
+			PictureBox Not = Place("NOT", 100, 20), And = Place("AND", 100, 150);
+			Place("Output", 300, 20);
+			PictureBox NotOutput = Place("Output", 300, 100), AndOutput = Place("Output", 300, 200);
+			Wire(Not, NotOutput);
+			Wire(And, AndOutput);
+			Assert.Equal(string.Join(Environment.NewLine, new[] { 1, 2, 3 }.Select(i => "O" + i + ": F = 0    Canonical: F = 0")), Calculate());
+		}
+
+		[Fact]
 		public void PlacingAndDraggingSnapToTheGrid()
 		{
 			PictureBox And = Place("AND", 33, 47);
