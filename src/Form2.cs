@@ -173,11 +173,11 @@ namespace TheLogicSimulator
 			for (int i = 0; i < PossibleCombinations; i++)
 			{
 				VarArray = LogicGates.DecimalToBinary(i, NumberOfVariables);
-				// This cast needs the table to have been generated with the same variable count;
-				// if no control has this name, the lookup returns null.
+				// A row with no check box, as before Generate Table or after a change of the
+				// variable count, counts as unticked.
 				Temp = (CheckBox)(TTable.Controls["OutputCheckBox" + Convert.ToString(i)]);
 
-				if (Temp.Checked == true)
+				if (Temp != null && Temp.Checked == true)
 				{
 					if (Add == true)
 						FuncCreator += "+";

@@ -82,6 +82,11 @@ namespace TheLogicSimulator.Tests
 			ByFunction("");
 			Assert.Equal("0", Text("MinimizedFunction"));
 			Assert.Equal("0", Text("CanonicalFunction"));
+			// Before Generate Table no row has a check box, and none counts as ticked.
+			Ui.Find<TabControl>(Form, "FunctionCalculator").SelectedIndex = 1;
+			Ui.Find<TextBox>(Form, "VarNumber").Text = "2";
+			Ui.Click(Form, "GenerateButton2");
+			Assert.Equal("0", Text("MinimizedFunction2"));
 			Table(2);
 			Assert.Equal("0", Text("MinimizedFunction2"));
 			Assert.Equal("0", Text("CanonicalFunction2"));
