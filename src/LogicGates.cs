@@ -381,32 +381,30 @@ namespace TheLogicSimulator
             return PIT.Minimalfunction();
         }
         /// <summary>
-        /// Returns the index of the last slot, which is the last gate created when no free slot was
-        /// reused.
+        /// Returns the index of the last gate created, which gives the function.
         /// </summary>
         public int GatesByFunction(string F, int numOfWires) //Takes a string of the boolean function and builds it into gates
         {
-            GatesByFunctionInternal(F, numOfWires);
-            return (GateInfo.Length - 1);
+            return GatesByFunctionInternal(F, numOfWires);
         }
 
         //Functions used to change boolean functions strings to gates
         private int GatesByFunctionInternal(string F, int numOfWires)
         {
-            // F1 is the first slot; the switches and NOT gates are assumed to take F1..F1+2n-1 in
-            // order. Wire letter c maps to F1+(c-'A'), and its negation to that index plus
-            // numOfWires.
-            int F1 = NewGateNumber();
+            // The switches and NOT gates take new slots F1..F1+2n-1 in order, past any free slot.
+            // Wire letter c maps to F1+(c-'A'), and its negation to that index plus numOfWires.
+            int F1 = numOfGates;
+            CreateBlankGates(2 * numOfWires - 1);
             int I = 0;
             int AndGate = -1, OrGate = -1;
 
             for (int i = 0; i < numOfWires; i++) //Create input gates
             {
-                I = CreateNewGate(1);
+                GateInfo[I = F1 + i] = 1;
             }
             for (int i = 0; i < numOfWires; i++) //Create NOT gates
             {
-                I = CreateNewGate(4);
+                GateInfo[I = F1 + numOfWires + i] = 4;
                 // NOT gate i is wired to switch i through these index offsets.
                 SetInput(F1 + numOfWires + i, F1 + i);
             }

@@ -44,6 +44,19 @@ namespace TheLogicSimulator.Tests
 		}
 
 		[Fact]
+		public void AFunctionIsBuiltPastTheFreedSlots()
+		{
+			LogicGates LG = new LogicGates();
+			LG.CreateNewGate(1);
+			int Freed = LG.CreateNewGate(3);
+			LG.CreateNewGate(8);
+			LG.RemoveGate(Freed);
+			int Function = LG.GatesByFunction("AB'", 2);
+			Assert.Equal("AB'", LG.MinimalFunction(Function));
+			Assert.Equal("AB'", LG.CanonicalFunction(Function));
+		}
+
+		[Fact]
 		public void EveryTableOfOneToThreeVariablesMinimizesToItself()
 		{
 			for (int Variables = 1; Variables <= 3; Variables++)
