@@ -21,11 +21,6 @@ namespace TheLogicSimulator
         Type 7: NAND gate
         Type 8: Output gate
         */
-        public static class Type //Gate types that get a name label
-        {
-            public const int CG = 1; //Switch gate
-            public const int EX = 8; //Output gate
-        }
         private int numOfGates = 1;
         private bool[,] Gate = new bool[1, 1]; //Actual matrix where [i,j] is the input from i to j 
         private int[] GateInfo = new int[1]; //Matrix which contains current gates

@@ -152,26 +152,22 @@ namespace TheLogicSimulator
 		public PictureBox AddPictureBoxToTheForm(int PTag, Point Loc, PaintEventHandler P_Paint, MouseEventHandler DragObject_MouseDown, MouseEventHandler DragObject_MouseUp, MouseEventHandler DragObject_MouseMove, LogicGates LG)
 		{
 			PictureBox P = new PictureBox();
-			Point point = Loc;
 			P.BackColor = System.Drawing.Color.Transparent;
-			P.Location = point;
-			Size size = new Size(60, 61);
-			P.Size = size;
+			P.Location = Loc;
+			P.Size = new Size(60, 61);
 
-			P.Paint += new PaintEventHandler(P_Paint);
+			P.Paint += P_Paint;
 			P.Enabled = true;
 			P.Visible = true;
 			P.Tag = PTag;
 
-			// Only CG and EX gates get the small name label, placed on the left edge at y 25.
-			if (LG.GetGateType((int)P.Tag) == LogicGates.Type.CG || LG.GetGateType((int)P.Tag) == LogicGates.Type.EX)
+			// Only input and output wires get the small name label, placed on the left edge at y 25.
+			if (LG.GetGateType(PTag) == (int)gate.Wire || LG.GetGateType(PTag) == (int)gate.OutputWire)
 			{
 				Label LabelGateName = new Label();
-				Point point1 = new Point(1, 25);
-				LabelGateName.Location = point1;
+				LabelGateName.Location = new Point(1, 25);
 				LabelGateName.Text = " ";
-				Size size1 = new Size(20, 12);
-				LabelGateName.Size = size1;
+				LabelGateName.Size = new Size(20, 12);
 				LabelGateName.BackColor = System.Drawing.Color.DarkSlateGray;
 				LabelGateName.ForeColor = System.Drawing.Color.White;
 				LabelGateName.Visible = true;
@@ -179,9 +175,9 @@ namespace TheLogicSimulator
 				P.Controls.Add(LabelGateName);
 			}
 
-			P.MouseDown += new MouseEventHandler(DragObject_MouseDown);
-			P.MouseUp += new MouseEventHandler(DragObject_MouseUp);
-			P.MouseMove += new MouseEventHandler(DragObject_MouseMove);
+			P.MouseDown += DragObject_MouseDown;
+			P.MouseUp += DragObject_MouseUp;
+			P.MouseMove += DragObject_MouseMove;
 
 			// The control name comes from the tag, so tags have to be unique for each control to
 			// be found by name.
