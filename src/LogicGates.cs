@@ -43,12 +43,10 @@ namespace TheLogicSimulator
             // The matrix grows by one each time, so adding k gates copies O(k^3) cells overall.
             if (loc == numOfGates) //Data structure is full
             {
-                bool[,] oldGate = new bool[numOfGates, numOfGates];
-                oldGate = Gate;
+                bool[,] oldGate = Gate;
                 Gate = new bool[numOfGates + 1, numOfGates + 1];
                 CopyArray(oldGate, numOfGates, Gate);
-                int[] oldGateInfo = new int[numOfGates];
-                oldGateInfo = GateInfo;
+                int[] oldGateInfo = GateInfo;
                 GateInfo = new int[numOfGates + 1];
                 CopyArray(oldGateInfo, numOfGates, GateInfo);
                 numOfGates++;
@@ -65,12 +63,10 @@ namespace TheLogicSimulator
         /// </summary>
         private int NewGateNumberForBlank()
         {
-            bool[,] oldGate = new bool[numOfGates, numOfGates];
-            oldGate = Gate;
+            bool[,] oldGate = Gate;
             Gate = new bool[numOfGates + 1, numOfGates + 1];
             CopyArray(oldGate, numOfGates, Gate);
-            int[] oldGateInfo = new int[numOfGates];
-            oldGateInfo = GateInfo;
+            int[] oldGateInfo = GateInfo;
             GateInfo = new int[numOfGates + 1];
             CopyArray(oldGateInfo, numOfGates, GateInfo);
             numOfGates++;
@@ -160,7 +156,7 @@ namespace TheLogicSimulator
         //Calculate answer with input combination
         private void WiresForOutputInternal(int G, bool[] Arr) //Helper function used to find out which inputs are necessary to calculate end value
         {
-            if (GateInfo[G] == 1)
+            if (GateInfo[G] == (int)gate.Wire)
             {
                 Arr[G] = true;
                 return;
@@ -179,7 +175,7 @@ namespace TheLogicSimulator
             int j = 0;
             for (int i = 0; i < GateInfo.Length; i++)
             {
-                if (GateInfo[i] == 8)
+                if (GateInfo[i] == (int)gate.OutputWire)
                     j++;
             }
             return j;
@@ -189,7 +185,7 @@ namespace TheLogicSimulator
             int j = 0;
             for (int i = 0; i < GateInfo.Length; i++)
             {
-                if (GateInfo[i] == 1)
+                if (GateInfo[i] == (int)gate.Wire)
                     j++;
             }
             return j;
@@ -201,7 +197,7 @@ namespace TheLogicSimulator
             int j = 0;
             for (int i = 0; i < numOfGates; i++)
             {
-                if (GateInfo[i] == 8)
+                if (GateInfo[i] == (int)gate.OutputWire)
                 {
                     outputWires[j] = i;
                     j++;
@@ -260,7 +256,7 @@ namespace TheLogicSimulator
         private bool CalculateOutputInternal(int G, bool[] WValue, int[] W) //Recursive method due to connection abstraction of gates
         {
             int n = 0;
-            if (GateInfo[G] == 8) //Output Gate
+            if (GateInfo[G] == (int)gate.OutputWire)
             {
                 n = 0;
                 // Takes the first input; an output or NOT gate with no input gives false.
@@ -268,14 +264,14 @@ namespace TheLogicSimulator
                     n++;
                 return n < numOfGates && CalculateOutputInternal(n, WValue, W);
             }
-            else if (GateInfo[G] == 4) //NOT Gate
+            else if (GateInfo[G] == (int)gate.Not)
             {
                 while (n < numOfGates && Gate[G, n] == false)
                     n++;
                 return n < numOfGates && (!CalculateOutputInternal(n, WValue, W));
             }
 
-            else if (GateInfo[G] == 1) //Wire
+            else if (GateInfo[G] == (int)gate.Wire)
             {
                 n = 0;
                 while (W[n] != G)
@@ -300,15 +296,15 @@ namespace TheLogicSimulator
 
                 switch (GateInfo[G])
                 {
-                    case 3: //AND 
+                    case (int)gate.And:
                         return (CalculateOutputInternal(i1, WValue, W) && CalculateOutputInternal(i2, WValue, W));
-                    case 7: //NAND
+                    case (int)gate.Nand:
                         return (!CalculateOutputInternal(i1, WValue, W) || !CalculateOutputInternal(i2, WValue, W));
-                    case 2: //OR
+                    case (int)gate.Or:
                         return (CalculateOutputInternal(i1, WValue, W) || CalculateOutputInternal(i2, WValue, W));
-                    case 6: //NOR
+                    case (int)gate.Nor:
                         return (!CalculateOutputInternal(i1, WValue, W) && !(CalculateOutputInternal(i2, WValue, W)));
-                    case 5: //XOR
+                    case (int)gate.Xor:
                         {
                             if (CalculateOutputInternal(i1, WValue, W) == CalculateOutputInternal(i2, WValue, W))
                                 return false;
@@ -395,11 +391,11 @@ namespace TheLogicSimulator
 
             for (int i = 0; i < numOfWires; i++) //Create input gates
             {
-                GateInfo[I = F1 + i] = 1;
+                GateInfo[I = F1 + i] = (int)gate.Wire;
             }
             for (int i = 0; i < numOfWires; i++) //Create NOT gates
             {
-                GateInfo[I = F1 + numOfWires + i] = 4;
+                GateInfo[I = F1 + numOfWires + i] = (int)gate.Not;
                 // NOT gate i is wired to switch i through these index offsets.
                 SetInput(F1 + numOfWires + i, F1 + i);
             }
@@ -445,14 +441,14 @@ namespace TheLogicSimulator
                                 {
                                     if (F[j + 1] != '\'')
                                     {
-                                        I = CreateNewGate(3);
+                                        I = CreateNewGate((int)gate.And);
                                         SetInput(I, F[j] - 65 + F1, AndGate);
                                         AndGate = I;
                                         j++;
                                     }
                                     else
                                     {
-                                        I = CreateNewGate(3);
+                                        I = CreateNewGate((int)gate.And);
                                         SetInput(I, F[j] - 65 + F1 + numOfWires, AndGate);
                                         AndGate = I;
                                         j += 2;
@@ -460,7 +456,7 @@ namespace TheLogicSimulator
                                 }
                                 else
                                 {
-                                    I = CreateNewGate(3);
+                                    I = CreateNewGate((int)gate.And);
                                     SetInput(I, F[j] - 65 + F1, AndGate);
                                     AndGate = I;
                                     j += 2;
@@ -472,7 +468,7 @@ namespace TheLogicSimulator
                     // Each term is OR-chained onto the previous result, giving a left-deep tree.
                     if (OrGate != -1)
                     {
-                        I = CreateNewGate(2);
+                        I = CreateNewGate((int)gate.Or);
                         SetInput(I, OrGate, AndGate);
                         OrGate = I;
                     }
@@ -486,7 +482,7 @@ namespace TheLogicSimulator
             // as the last gate.
             if (OrGate != -1 && OrGate != I)
             {
-                I = CreateNewGate(2);
+                I = CreateNewGate((int)gate.Or);
                 SetInput(I, OrGate);
             }
 
