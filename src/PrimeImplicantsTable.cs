@@ -163,7 +163,7 @@ namespace TheLogicSimulator
                             break;
                         }   
                     }
-                    TleftRightSide[row, j] = (IsTrue) ? true : false;
+                    TleftRightSide[row, j] = IsTrue;
                     row++;
                 }
                 row = 0 ;
@@ -191,7 +191,7 @@ namespace TheLogicSimulator
         }//generate the PITable according to the list of PI we have.
         /// <summary>
         /// First takes every implicant that alone covers some row (essential), then deletes the
-        /// rows it covers and its column. The rest comes from LibalRecursion.
+        /// rows it covers and its column. The rest comes from MinimalRecursion.
         /// </summary>
         public string Minimalfunction()
         {
@@ -245,7 +245,7 @@ namespace TheLogicSimulator
             p.Counter = 0;
             p.L = new PrimeImplicantsList();
             PI bestP;
-            bestP = LibalRecursion(p, 0, PITable, PITrows, PITcolumns);
+            bestP = MinimalRecursion(p, 0, PITable, PITrows, PITcolumns);
             string F = "";
             bool isFirst = false;
             pL1 = pLf.Next;
@@ -288,7 +288,7 @@ namespace TheLogicSimulator
         /// not removed, so column i stays the i-th implicant of List. The result lists the chosen
         /// implicants in L and their literals in Counter.
         /// </summary>
-        private PI LibalRecursion(PI Prime,int row,bool[,] T,int TRows,int TColumns)//this function calculates all the options and return the pointer to minimal function
+        private PI MinimalRecursion(PI Prime,int row,bool[,] T,int TRows,int TColumns)//this function calculates all the options and return the pointer to minimal function
         {   
             // A null table means no rows are left, which is the base case.
             if(T==null) 
@@ -314,7 +314,7 @@ namespace TheLogicSimulator
                             TRowsSmall--;
                             j--;
                         }
-                    tmpPI = LibalRecursion(new PI(), row + 1, TSMALL,TRowsSmall, TColumns);
+                    tmpPI = MinimalRecursion(new PI(), row + 1, TSMALL,TRowsSmall, TColumns);
                     if(tmpPI.Counter + counter < bestPI.Counter)
                     {
                         bestPI.L = new PrimeImplicantsList(L.PI);
@@ -332,7 +332,7 @@ namespace TheLogicSimulator
         {
             int rows = T.GetLength(0), columns = T.GetLength(1);
             if (rows - 1 == 0) return null;
-            bool[,] TeftRignt = new bool[rows - 1, columns];
+            bool[,] TleftRightSide = new bool[rows - 1, columns];
             int k = 0;
             for (int i = 0; i < rows; i++)
             {
@@ -340,11 +340,11 @@ namespace TheLogicSimulator
                 {
 
                     for (int j = 0; j < columns; j++)
-                        TeftRignt[k, j] = T[i, j];
+                        TleftRightSide[k, j] = T[i, j];
                     k++;
                 }
             }
-            return TeftRignt;
+            return TleftRightSide;
         }
         private bool[,] RemoveColumn(int num, bool[,] T)
         {
@@ -352,7 +352,7 @@ namespace TheLogicSimulator
             // as an empty table.
             if (T == null || T.GetLength(1) - 1 == 0) return null;
             int rows = T.GetLength(0), columns = T.GetLength(1);
-            bool[,] TeftRignt = new bool[rows, columns - 1];
+            bool[,] TleftRightSide = new bool[rows, columns - 1];
             int k = 0;
             for (int i = 0; i < rows; i++)
             {
@@ -361,12 +361,12 @@ namespace TheLogicSimulator
                 {
                     if (j != num)
                     {
-                        TeftRignt[i, k] = T[i, j];
+                        TleftRightSide[i, k] = T[i, j];
                         k++;
                     }
                 }
             }
-            return TeftRignt;
+            return TleftRightSide;
         }
     }
 }
