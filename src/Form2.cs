@@ -29,7 +29,7 @@ namespace TheLogicSimulator
 					// touch the array.
 					ExistVar[InputFunction.Text[i] - 65] = true;
 					if (InputFunction.Text[i] > TopFuncVarValue)
-						TopFuncVarValue = (int)InputFunction.Text[i];
+						TopFuncVarValue = InputFunction.Text[i];
 				}
 			}
 			// Every letter from 'A' up to the highest one used must appear, so "AC" is rejected
@@ -189,7 +189,7 @@ namespace TheLogicSimulator
 					{
 						VarToAdd = (char)(65 + j);
 						if (VarToAdd > TopValueNumber)
-							TopValueNumber = (int)VarToAdd;
+							TopValueNumber = VarToAdd;
 						FuncCreator += VarToAdd;
 						if (VarArray[j] == false)
 							FuncCreator += "'";

@@ -45,8 +45,7 @@ namespace TheLogicSimulator
 			// path while keeping the Input and Output already set.
 			if (OldPath.Path == null)
 			{
-				OldPath = new GatePath(NewJunction) { Output = OldPath.Output, Input = OldPath.Input };
-				return OldPath;
+				return new GatePath(NewJunction) { Output = OldPath.Output, Input = OldPath.Input };
 			}
 
 			int i;
@@ -61,8 +60,8 @@ namespace TheLogicSimulator
 		}
 
 		/// <summary>
-		/// The caller must use the returned array, because the assignment to the parameter does not
-		/// reach the caller. The new last slot holds a default GatePath with a null Path.
+		/// The caller must use the returned array. The new last slot holds a default GatePath with a
+		/// null Path.
 		/// </summary>
 		public static GatePath[] AddNewPath(GatePath[] GatePathList)
 		{
@@ -80,7 +79,6 @@ namespace TheLogicSimulator
 				for (i = 0; i < GatePathList.Length; i++)
 					TempList[i] = GatePathList[i];
 			}
-			GatePathList = TempList;
 
 			return TempList;
 		}
